@@ -6,12 +6,18 @@ namespace RalvaVia
 {
     public partial class Interface : Form
     {
+		public Interface()
+		{
+			InitializeComponent();
+		}
+
 		/// <summary>
-		/// Runs as an endless loop rather than once per tick, so each further timer tick would
-		/// start another loop alongside this one unless the timer is stopped elsewhere.
+		/// Runs as an endless loop rather than once per tick, so the first tick stops the timer and
+		/// only this one loop runs.
 		/// </summary>
 		private async void LibreTimer_Tick(object sender, EventArgs e)
 		{
+			LibreTimer.Stop();
 			while (true)
 			{
 				string gpuLoadValue = (await CmdRunner.RunCommandAsync("nvidia-smi --query-gpu=utilization.gpu --format=csv,noheader")).Trim();
@@ -85,6 +91,36 @@ namespace RalvaVia
 				// longer than 200 ms.
 				await Task.Delay(200);
 			}
+		}
+
+		/// <summary>
+		/// Reads "Name : value unit" from nvidia-smi -q text, looking only inside the section headed
+		/// sectionName; returns the value without its unit, or an empty string where the line is missing.
+		/// </summary>
+		internal static string ExtractValueFromLine(string data, string lineName, string sectionName)
+		{
+			int sectionIndent = -1;
+			foreach (string line in data.Split('\n'))
+			{
+				string text = line.Trim();
+				int indent = line.Length - line.TrimStart().Length;
+				if (sectionIndent < 0)
+				{
+					if (text == sectionName)
+						sectionIndent = indent;
+				}
+				else if (text.Length > 0 && indent <= sectionIndent)
+				{
+					break;
+				}
+				else if (text.IndexOf(':') > 0 && text.Substring(0, text.IndexOf(':')).Trim() == lineName)
+				{
+					string value = text.Substring(text.IndexOf(':') + 1).Trim();
+					int unit = value.LastIndexOf(' ');
+					return unit > 0 ? value.Substring(0, unit) : value;
+				}
+			}
+			return "";
 		}
 	}
 }
