@@ -66,6 +66,8 @@ namespace RalvaVia.Tests
                         Assert.Equal("7 MB/s", text("label73"));
                         Assert.Equal("42 MB/s", text("label75"));
 
+                        string[] kept = { "label63", "label69", "label65", "label77", "label73", "label75" };
+                        string[] shown = kept.Select(text).ToArray();
                         // A CSV row with five fields and a dmon reply of four lines leave those labels as
                         // they were; a pass that read them has ended once the pass after it shows label19.
                         Write("gpu.csv", "name, memory.total [MiB], memory.used [MiB], memory.free [MiB], clocks.current.graphics [MHz]\nGPU, 1 MiB, 2 MiB, 3 MiB, 4 MHz\n");
@@ -74,12 +76,7 @@ namespace RalvaVia.Tests
                         pumpUntil(() => text("label19") == "50 %");
                         Write("utilization.csv", "51 %\n");
                         pumpUntil(() => text("label19") == "51 %");
-                        Assert.Equal(" 12288 MiB", text("label63"));
-                        Assert.Equal(" 1187 MiB", text("label69"));
-                        Assert.Equal(" 1320 MHz", text("label65"));
-                        Assert.Equal(" 2100 MHz", text("label77"));
-                        Assert.Equal("7 MB/s", text("label73"));
-                        Assert.Equal("42 MB/s", text("label75"));
+                        Assert.Equal(shown, kept.Select(text).ToArray());
                     }
                     catch (Exception e)
                     {
