@@ -104,6 +104,7 @@ namespace RalvaVia
 			{
 				string text = line.Trim();
 				int indent = line.Length - line.TrimStart().Length;
+				int colon = text.IndexOf(':');
 				if (sectionIndent < 0)
 				{
 					if (text == sectionName)
@@ -113,9 +114,9 @@ namespace RalvaVia
 				{
 					break;
 				}
-				else if (text.IndexOf(':') > 0 && text.Substring(0, text.IndexOf(':')).Trim() == lineName)
+				else if (colon > 0 && text.Substring(0, colon).Trim() == lineName)
 				{
-					string value = text.Substring(text.IndexOf(':') + 1).Trim();
+					string value = text.Substring(colon + 1).Trim();
 					int unit = value.LastIndexOf(' ');
 					return unit > 0 ? value.Substring(0, unit) : value;
 				}
