@@ -68,7 +68,7 @@ namespace RalvaVia
 
 				}
 
-				string pcieData = (await CmdRunner.RunCommandAsync("nvidia-smi dmon -s t -c 1")).Trim().ToString();
+				string pcieData = (await CmdRunner.RunCommandAsync("nvidia-smi dmon -s t -c 1")).Trim();
 				string[] allLines = pcieData.Split('\n');
 				// Expects two header lines and one sample row; any other line count leaves the
 				// PCIe labels unchanged.
@@ -83,8 +83,6 @@ namespace RalvaVia
 						label73.Text = $"{pcieRxTxSplit[2]} MB/s";
 						label75.Text = $"{pcieRxTxSplit[1]} MB/s";
 					}
-
-					pcieRxTxSplit = null;
 				}
 
 				// The 200 ms pause comes on top of the time the commands take, so one pass takes
