@@ -36,8 +36,7 @@ namespace RalvaVia
 				// the power labels.
 				string currentGPUPowerCmd = @"for /f ""tokens=2 delims=:"" %a in ('nvidia-smi -q -d POWER ^| findstr ""Default Power Limit"" ^| findstr /r ""^[ ]*[0-9]""') do @for /f %b in (""%a"") do @(set GPU_POWER=%b & call echo %%GPU_POWER%% & exit /b)" + "\r\n";
 				string currentGPUPowerOutput = (await CmdRunner.RunCommandAsync(currentGPUPowerCmd)).Trim();
-				var powerCmd = "nvidia-smi -q -d POWER ";
-				string powerData = (await CmdRunner.RunCommandAsync(powerCmd)).Trim();
+				string powerData = (await CmdRunner.RunCommandAsync("nvidia-smi -q -d POWER ")).Trim();
 
 				// Each value is looked up within the "GPU Power Readings" section, so the same
 				// label names in other sections are not matched.
@@ -49,8 +48,7 @@ namespace RalvaVia
 				label36.Text = $"{ExtractValueFromLine(powerData, "Min Power Limit", "GPU Power Readings")} W";
 				label34.Text = $"{ExtractValueFromLine(powerData, "Max Power Limit", "GPU Power Readings")} W";
 
-				powerCmd = "nvidia-smi -q -d Temperature ";
-				string temperatureData = (await CmdRunner.RunCommandAsync(powerCmd)).Trim();
+				string temperatureData = (await CmdRunner.RunCommandAsync("nvidia-smi -q -d Temperature ")).Trim();
 				label21.Text = $"{ExtractValueFromLine(temperatureData, "GPU Current Temp", "Temperature")} C / {ExtractValueFromLine(temperatureData, "GPU Slowdown Temp", "Temperature")} C";
 
 				// Skips the CSV header and keeps only the first GPU row, so on a multi-GPU machine
