@@ -72,8 +72,7 @@ namespace RalvaVia
 				// PCIe labels unchanged.
 				if (allLines.Length == 3)
 				{
-					string pcieRxTx = allLines[2];
-					string[] pcieRxTxSplit = pcieRxTx.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+					string[] pcieRxTxSplit = allLines[2].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
 					if (pcieRxTxSplit.Length > 2)
 					{
